@@ -1,0 +1,68 @@
+using System;
+using Microsoft.Silverlight.Windows.Platform;
+
+namespace Example
+{
+    /// <summary>
+    /// Uses the libraries as a caller would; the user's acts are calls on the stand-ins in stubs/.
+    /// </summary>
+    static class Program
+    {
+        static void Main()
+        {
+            Tray();
+        }
+
+        static void Tray()
+        {
+            NotificationArea area = NotificationArea.Current;
+            SLWindowsShim.NotificationArea user = (SLWindowsShim.NotificationArea)area.COMObject;
+            Guid icon = Guid.NewGuid();
+            string iconID = icon.ToString("B");
+
+            area.IconClick += delegate { Console.WriteLine("event: IconClick"); };
+            area.IconRightClick += delegate { Console.WriteLine("event: IconRightClick"); };
+            area.BalloonShow += delegate { Console.WriteLine("event: BalloonShow"); };
+            area.BalloonHide += delegate { Console.WriteLine("event: BalloonHide"); };
+            area.BalloonTimeout += delegate { Console.WriteLine("event: BalloonTimeout"); };
+            area.BalloonClick += delegate { Console.WriteLine("event: BalloonClick"); };
+            area.ContextMenuSelection += (sender, e) => Console.WriteLine("event: ContextMenuSelection {0}", e.CommandID);
+
+            area.AddNotificationIcon(icon, "Example", false, new byte[] { 0x89, 0x50, 0x4E, 0x47 }, ImageDataType.PNG);
+            area.UpdateNotificationIconToolTip(icon, "Example: running");
+            area.UpdateNotificationIconImage(icon, new byte[16 * 16 * 4], ImageDataType.ARGB32, 16);
+            area.UpdateNotificationIconShowState(icon, false);
+            user.ClickIcon(iconID);
+            area.UpdateNotificationIconShowState(icon, true);
+            user.ClickIcon(iconID);
+            user.ClickIcon(iconID, true);
+
+            area.AddNotificationBalloon(icon, "Example", "Hello from the tray.", NotificationBalloonFlags.NIIF_INFO, null, ImageDataType.PNG);
+            user.Balloon(iconID, "Show");
+            user.Balloon(iconID, "UserClick");
+            area.AddNotificationBalloon(icon, "Example", "Nobody reads this one.", NotificationBalloonFlags.NIIF_WARNING | NotificationBalloonFlags.NIIF_NOSOUND, null, ImageDataType.PNG);
+            user.Balloon(iconID, "Show");
+            user.Balloon(iconID, "Timeout");
+
+            area.CreateContextMenu(new MenuItem[]
+            {
+                new MenuItem(1, "Open"),
+                new MenuItem(2, "Options", new MenuItem[]
+                {
+                    new MenuItem(21, "Sound", state: MenuItemState.MFS_CHECKED, checkImageData: new byte[] { 1, 2, 3 }),
+                    new MenuItem(22, "Beta features", state: MenuItemState.MFS_DISABLED)
+                }),
+                new MenuItem(0, null, type: MenuItemType.MFT_SEPARATOR),
+                new MenuItem(3, "Exit")
+            });
+            area.UpdateMenuItem(new MenuItem(21, "Sound", state: MenuItemState.MFS_UNCHECKED));
+            user.WillChoose(21);
+            Console.WriteLine("TrackContextMenu returned {0}", area.TrackContextMenu());
+
+            area.IconizeApplication(true);
+            Console.WriteLine("IsApplicationIconic: {0}", area.IsApplicationIconic);
+            area.IconizeApplication(false);
+            area.RemoveNotificationIcon(icon);
+        }
+    }
+}
