@@ -11,6 +11,7 @@ namespace Example
         static void Main()
         {
             Tray();
+            Interception();
         }
 
         static void Tray()
@@ -63,6 +64,42 @@ namespace Example
             Console.WriteLine("IsApplicationIconic: {0}", area.IsApplicationIconic);
             area.IconizeApplication(false);
             area.RemoveNotificationIcon(icon);
+        }
+
+        static void Interception()
+        {
+            const uint WM_SIZE = 0x0005, WM_SETFOCUS = 0x0007, WM_KILLFOCUS = 0x0008, WM_PAINT = 0x000F;
+            const uint EN_CHANGE = 0x0300, BN_CLICKED = 0x0000;
+
+            WindowMessageInterceptor main = new WindowMessageInterceptor();
+            main.WindowMessage += (sender, e) => Console.WriteLine("event: WindowMessage 0x{0:X4}, wp {1}, lp {2}", e.Message, e.WParam, e.LParam);
+            main.AddMessageIntercept(WM_SIZE);
+            main.AddMessageRangeIntercept(new uint[] { WM_SETFOCUS, WM_KILLFOCUS });
+            Send(main, WM_SIZE, 0, (480 << 16) | 640);
+            Send(main, WM_PAINT, 0, 0);
+            Send(main, WM_SETFOCUS, 0, 0);
+            Send(main, WM_KILLFOCUS, 0, 0);
+            main.RemoveMessageIntercept(WM_SIZE);
+            Console.WriteLine("WM_SIZE no longer intercepted");
+            Send(main, WM_SIZE, 0, (600 << 16) | 800);
+
+            PluginMessageInterceptor plugin = new PluginMessageInterceptor();
+            plugin.CommandMessage += (sender, e) => Console.WriteLine("event: CommandMessage notify code 0x{0:X4}, control {1}", e.NotifyCode, e.ControlID);
+            plugin.AddCommandMessageIntercept(EN_CHANGE);
+            Send(plugin, SLWindowsShim.MessageInterceptor.WM_COMMAND, (EN_CHANGE << 16) | 42, 0);
+            Send(plugin, SLWindowsShim.MessageInterceptor.WM_COMMAND, (BN_CLICKED << 16) | 7, 0);
+            plugin.RemoveCommandMessageIntercept(EN_CHANGE);
+            Console.WriteLine("EN_CHANGE no longer intercepted");
+            Send(plugin, SLWindowsShim.MessageInterceptor.WM_COMMAND, (EN_CHANGE << 16) | 42, 0);
+        }
+
+        /// <summary>
+        /// The system sends a message to the interceptor's window.
+        /// </summary>
+        static void Send(MessageInterceptorBase interceptor, uint message, uint wp, int lp)
+        {
+            Console.WriteLine("{0} window gets 0x{1:X4}, wp 0x{2:X}, lp 0x{3:X}", interceptor.GetType().Name, message, wp, lp);
+            ((SLWindowsShim.MessageInterceptor)interceptor.COMObject).SendMessage(message, wp, lp);
         }
     }
 }
