@@ -18,6 +18,7 @@ namespace Microsoft.Silverlight.Windows.Sensors {
 								if (this.COMObject != null)
 								{
 										this.COMObject.SensorEnter += new SensorEnterHandler(OnSensorEnterInternal);
+										this.COMObject.SensorLeave += new SensorLeaveHandler(OnSensorLeaveInternal);
 								}
 						}
 						catch (Exception ex)
@@ -60,5 +61,11 @@ namespace Microsoft.Silverlight.Windows.Sensors {
 								SensorEnter(typeof(SensorManager), new SensorEnterEventArgs() { Sensor = new Sensor(Sensor), State = (SensorState)State });
 				}
 				public event EventHandler<SensorEnterEventArgs> SensorEnter;
+				private void OnSensorLeaveInternal(dynamic SensorID)
+				{
+						if(SensorLeave != null)
+								SensorLeave(typeof(SensorManager), new SensorLeaveEventArgs() { SensorID = SensorID });
+				}
+				public event EventHandler<SensorLeaveEventArgs> SensorLeave;
 		}
 }

@@ -68,6 +68,14 @@ namespace Microsoft.Silverlight.Windows
 			}
 		}
 
+		internal static string MSG_COULDNOTATTACHEVENT
+		{
+			get
+			{
+				return ResourceManager.GetString("MSG_COULDNOTATTACHEVENT", resourceCulture);
+			}
+		}
+
 		internal static string MSG_ERR_MANIFEST
 		{
 			get

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Silverlight.Windows.Platform;
+using Microsoft.Silverlight.Windows.Sensors;
+using SLSensorShim;
 
 namespace Example
 {
@@ -12,6 +16,7 @@ namespace Example
         {
             Tray();
             Interception();
+            Sensors();
         }
 
         static void Tray()
@@ -91,6 +96,52 @@ namespace Example
             plugin.RemoveCommandMessageIntercept(EN_CHANGE);
             Console.WriteLine("EN_CHANGE no longer intercepted");
             Send(plugin, SLWindowsShim.MessageInterceptor.WM_COMMAND, (EN_CHANGE << 16) | 42, 0);
+        }
+
+        static void Sensors()
+        {
+            SensorDisp accelerometer = new SensorDisp(Guid.NewGuid().ToString("B"), SensorCategories.SENSOR_CATEGORY_MOTION, MotionSensorTypes.SENSOR_TYPE_ACCELEROMETER_3D,
+                MotionDataFields.Base, MotionDataFields.SENSOR_DATA_TYPE_ACCELERATION_X_G, MotionDataFields.SENSOR_DATA_TYPE_ACCELERATION_Y_G, MotionDataFields.SENSOR_DATA_TYPE_ACCELERATION_Z_G);
+            SensorDisp light = new SensorDisp(Guid.NewGuid().ToString("B"), SensorCategories.SENSOR_CATEGORY_LIGHT, LightSensorTypes.SENSOR_TYPE_AMBIENT_LIGHT,
+                LightDataFields.Base, LightDataFields.SENSOR_DATA_TYPE_LIGHT_LEVEL_LUX);
+            SensorDisp gyrometer = new SensorDisp(Guid.NewGuid().ToString("B"), SensorCategories.SENSOR_CATEGORY_MOTION, MotionSensorTypes.SENSOR_TYPE_GYROMETER_3D, MotionDataFields.Base);
+            Dictionary<string, string> names = new Dictionary<string, string> { { accelerometer.ID, "3D accelerometer" }, { light.ID, "ambient light" }, { gyrometer.ID, "3D gyrometer" } };
+            Func<Sensor, string> name = sensor => names[((SensorDisp)sensor.COMObject).ID];
+            SensorManagerDisp.Attach(accelerometer);
+            SensorManagerDisp.Attach(light);
+
+            SensorManager manager = new SensorManager();
+            manager.SensorEnter += (sender, e) => Console.WriteLine("event: SensorEnter {0}, state {1}", name(e.Sensor), e.State);
+            manager.SensorLeave += (sender, e) => Console.WriteLine("event: SensorLeave {0}", names[e.SensorID]);
+
+            List<Sensor> all = manager.GetSensorsByCategory(SensorCategories.SENSOR_CATEGORY_ALL).ToList();
+            Console.WriteLine("all sensors: {0}", string.Join(", ", all.Select(name)));
+            Console.WriteLine("3D accelerometers: {0}", string.Join(", ", manager.GetSensorsByType(MotionSensorTypes.SENSOR_TYPE_ACCELEROMETER_3D).Select(name)));
+            Console.WriteLine("by id {0}: {1}", light.ID, name(manager.GetSensorByID(light.ID)));
+            Console.WriteLine("biometric sensors: {0}", manager.GetSensorsByCategory(SensorCategories.SENSOR_CATEGORY_BIOMETRIC) == null ? "none" : "some");
+
+            foreach (Sensor sensor in all)
+            {
+                string label = name(sensor);
+                sensor.StateChanged += (sender, e) => Console.WriteLine("event: StateChanged {0}: {1}", label, e.State);
+                sensor.SensorEvent += (sender, e) => Console.WriteLine("event: SensorEvent {0}: {1}, data {2}", label, e.EventID, string.Join(", ", e.EventData.Select(v => v.Value)));
+            }
+            manager.RequestPermissions(all);
+
+            PropertyKey x = new PropertyKey(MotionDataFields.Base, MotionDataFields.SENSOR_DATA_TYPE_ACCELERATION_X_G);
+            PropertyKey y = new PropertyKey(MotionDataFields.Base, MotionDataFields.SENSOR_DATA_TYPE_ACCELERATION_Y_G);
+            all[0].SensorDataUpdated += (sender, e) =>
+            {
+                List<PropertyValue> values = e.NewData.GetSensorValues(new[] { x, y }).ToList();
+                Console.WriteLine("event: SensorDataUpdated X {0} g, Y {1} g", values[0].Value, values[1].Value);
+            };
+            accelerometer.Read(0.5, -0.4, 0.77);
+            accelerometer.Read(-0.02, 0.31, 0.95);
+
+            SensorManagerDisp.Attach(gyrometer);
+            SensorManagerDisp.Remove(gyrometer);
+            SensorManagerDisp.Remove(light);
+            SensorManagerDisp.Remove(accelerometer);
         }
 
         /// <summary>
