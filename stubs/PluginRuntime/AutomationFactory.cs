@@ -5,20 +5,21 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Windows;
 
 namespace System.Runtime.InteropServices.Automation
 {
     public static class AutomationFactory
     {
         /// <summary>
-        /// Whether the running code has elevated trust. A host that runs no app (the example, the
-        /// tests) has it.
+        /// Whether the running app has elevated trust. A host that runs no app (the example, the
+        /// library tests) has it.
         /// </summary>
         public static bool IsAvailable
         {
             get
             {
-                return true;
+                return Application.Current == null || Application.Current.HasElevatedPermissions;
             }
         }
 
