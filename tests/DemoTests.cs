@@ -50,6 +50,14 @@ namespace Tests
         }
 
         [Fact]
+        public void WithNoAccelerometerThePageSaysSo()
+        {
+            string screen = Launch("", "--no-accelerometer");
+
+            Assert.StartsWith("MessageBox: System.Exception: No accelerometers found.", screen);
+        }
+
+        [Fact]
         public void AnExceptionEscapingAHandlerIsReportedThroughEval()
         {
             string screen = Launch("abc 0 1\n0 0.5 1\n");

@@ -60,11 +60,12 @@ namespace NeslSensorDemo
         }
 
         /// <summary>
-        /// Returns the first motion sensor found, or null when the list is empty.
+        /// Returns the first motion sensor found, or null when there is none (the manager then
+        /// gives null rather than an empty list).
         /// </summary>
         private Sensor GetFirstAccelerometer()
         {
-            List<Sensor> sensors = _sensorManager.GetSensorsByCategory(SensorCategories.SENSOR_CATEGORY_MOTION).ToList();
+            List<Sensor> sensors = (_sensorManager.GetSensorsByCategory(SensorCategories.SENSOR_CATEGORY_MOTION) ?? Enumerable.Empty<Sensor>()).ToList();
 
             if (sensors.Count > 0)
                 return sensors[0];
