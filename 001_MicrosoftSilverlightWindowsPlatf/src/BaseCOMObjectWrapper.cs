@@ -46,7 +46,7 @@ namespace Microsoft.Silverlight.Windows.Platform
         }
 
         /// <summary>
-        /// Releases the component; the wrapper does nothing after that.
+        /// Releases the component: the wrapper's calls do nothing after that.
         /// </summary>
         public void Dispose()
         {
