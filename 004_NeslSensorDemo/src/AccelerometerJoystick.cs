@@ -180,12 +180,12 @@ namespace NeslSensorDemo
         private bool _disposed = false;
 
         /// <summary>
-        /// The finalizer calls the public Dispose, which passes true and disposes the sensor
-        /// objects from the finalizer thread.
+        /// The finalizer passes false, so the sensor objects, which may be finalized already,
+        /// are not disposed from the finalizer thread.
         /// </summary>
         ~AccelerometerJoystick()
         {
-            Dispose();
+            Dispose(false);
         }
 
         public void Dispose()
