@@ -19,7 +19,7 @@ namespace NeslSensorDemo {
         
         internal System.Windows.Shapes.Rectangle NorthEast;
         
-        internal System.Windows.Shapes.Rectangle WestWest;
+        internal System.Windows.Shapes.Rectangle West;
         
         internal System.Windows.Shapes.Rectangle East;
         
@@ -46,7 +46,7 @@ namespace NeslSensorDemo {
             this.NorthWest = ((System.Windows.Shapes.Rectangle)(this.FindName("NorthWest")));
             this.North = ((System.Windows.Shapes.Rectangle)(this.FindName("North")));
             this.NorthEast = ((System.Windows.Shapes.Rectangle)(this.FindName("NorthEast")));
-            this.WestWest = ((System.Windows.Shapes.Rectangle)(this.FindName("WestWest")));
+            this.West = ((System.Windows.Shapes.Rectangle)(this.FindName("West")));
             this.East = ((System.Windows.Shapes.Rectangle)(this.FindName("East")));
             this.SouthWest = ((System.Windows.Shapes.Rectangle)(this.FindName("SouthWest")));
             this.South = ((System.Windows.Shapes.Rectangle)(this.FindName("South")));

@@ -78,7 +78,7 @@ namespace NeslSensorDemo
                 else if (_joystick.IsPointedEast)
                     East.Style = _selectedStyle;
                 else if (_joystick.IsPointedWest)
-                    WestWest.Style = _selectedStyle;
+                    West.Style = _selectedStyle;
                 else if (_joystick.IsPointedNorth)
                     North.Style = _selectedStyle;
             }
