@@ -329,43 +329,43 @@ namespace Microsoft.Silverlight.Windows.Platform
                 // add event handlers
                 // wrapper event  <=  wrapper COM object event
 
-                ((dynamic)COMObject).OnNotificationIconClick += new NotificationIconClickHandler(delegate
+                COMObject.OnNotificationIconClick += new NotificationIconClickHandler(delegate
                 {
                     if (IconClick != null)
                         IconClick(this, EventArgs.Empty);
                 });
 
-                ((dynamic)COMObject).OnNotificationIconRightClick += new NotificationIconRightClickHandler(delegate
+                COMObject.OnNotificationIconRightClick += new NotificationIconRightClickHandler(delegate
                 {
                     if (IconRightClick != null)
                         IconRightClick(this, EventArgs.Empty);
                 });
 
-                ((dynamic)COMObject).OnNotificationBalloonShow += new NotificationBalloonShowHandler(delegate
+                COMObject.OnNotificationBalloonShow += new NotificationBalloonShowHandler(delegate
                 {
                     if (BalloonShow != null)
                         BalloonShow(this, EventArgs.Empty);
                 });
 
-                ((dynamic)COMObject).OnNotificationBalloonHide += new NotificationBalloonHideHandler(delegate
+                COMObject.OnNotificationBalloonHide += new NotificationBalloonHideHandler(delegate
                 {
                     if (BalloonHide != null)
                         BalloonHide(this, EventArgs.Empty);
                 });
 
-                ((dynamic)COMObject).OnNotificationBalloonTimeout += new NotificationBalloonTimeoutHandler(delegate
+                COMObject.OnNotificationBalloonTimeout += new NotificationBalloonTimeoutHandler(delegate
                 {
                     if (BalloonTimeout != null)
                         BalloonTimeout(this, EventArgs.Empty);
                 });
 
-                ((dynamic)COMObject).OnNotificationBalloonUserClick += new NotificationBalloonUserClickHandler(delegate
+                COMObject.OnNotificationBalloonUserClick += new NotificationBalloonUserClickHandler(delegate
                 {
                     if (BalloonClick != null)
                         BalloonClick(this, EventArgs.Empty);
                 });
 
-                ((dynamic)COMObject).OnNotificationContextMenuSelection += new NotificationContextMenuSelectionHandler(delegate(uint cmdID)
+                COMObject.OnNotificationContextMenuSelection += new NotificationContextMenuSelectionHandler(delegate(uint cmdID)
                 {
                     if (ContextMenuSelection != null)
                         ContextMenuSelection(this, new NotificationContextMenuEventArgs(cmdID));

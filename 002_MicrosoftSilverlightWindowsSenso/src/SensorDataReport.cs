@@ -22,7 +22,7 @@ namespace Microsoft.Silverlight.Windows.Sensors
       if (this.COMObject == null)
         return Enumerable.Empty<PropertyValue>();
 
-      object[] Values = this.COMObject.GetSensorValues(Keys.Select(k => (dynamic)k.COMObject).ToArray());
+      object[] Values = this.COMObject.GetSensorValues(Keys.Select(k => k.COMObject).ToArray());
       return Values.Select(obj => new PropertyValue(obj)).ToList();
     }
   }

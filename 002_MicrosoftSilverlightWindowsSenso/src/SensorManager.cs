@@ -53,7 +53,7 @@ namespace Microsoft.Silverlight.Windows.Sensors {
 				public void RequestPermissions(IEnumerable<Sensor> ForSensors)
 				{
 						if(ForSensors != null)
-								this.COMObject.RequestPermissions(ForSensors.Select(s => (dynamic)s.COMObject).ToArray());
+								this.COMObject.RequestPermissions(ForSensors.Select(s => s.COMObject).ToArray());
 				}
 				private void OnSensorEnterInternal(dynamic Sensor, dynamic State)
 				{
