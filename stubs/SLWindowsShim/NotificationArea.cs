@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.Automation;
+using Microsoft.Silverlight.Windows.Platform;
 
 namespace SLWindowsShim
 {
@@ -134,7 +135,7 @@ namespace SLWindowsShim
             List<MenuNode> siblings = Siblings(Menu, choice);
             MenuNode item = siblings == null ? null : siblings.First(n => n.CommandID == choice);
 
-            if (item == null || (item.State & 0x3) != 0 || (item.Type & 0x800) != 0)
+            if (item == null || (item.State & (uint)MenuItemState.MFS_DISABLED) != 0 || (item.Type & (uint)MenuItemType.MFT_SEPARATOR) != 0)
                 return 0;
 
             Raise("OnNotificationContextMenuSelection", choice);
@@ -193,7 +194,7 @@ namespace SLWindowsShim
             {
                 Change(icon);
                 Console.WriteLine("icon {0}: \"{1}\", {2}, {3} image {4}px, {5} bytes", IconID, icon.ToolTip, icon.IsHidden ? "hidden" : "shown",
-                    icon.ImageType == 1 ? "PNG" : "ARGB32", icon.ImageDimension, icon.Image == null ? 0 : icon.Image.Length);
+                    icon.ImageType == (ushort)ImageDataType.PNG ? "PNG" : "ARGB32", icon.ImageDimension, icon.Image == null ? 0 : icon.Image.Length);
             }
         }
 
@@ -240,14 +241,14 @@ namespace SLWindowsShim
         {
             foreach (MenuNode node in Nodes ?? new List<MenuNode>())
             {
-                if ((node.Type & 0x800) != 0)
+                if ((node.Type & (uint)MenuItemType.MFT_SEPARATOR) != 0)
                 {
                     Console.WriteLine(Indent + "--------");
                     continue;
                 }
 
                 Console.WriteLine("{0}[{1}] {2}{3}{4}{5}", Indent, node.CommandID, node.Text,
-                    (node.State & 0x8) != 0 ? " (checked)" : "", (node.State & 0x3) != 0 ? " (disabled)" : "",
+                    (node.State & (uint)MenuItemState.MFS_CHECKED) != 0 ? " (checked)" : "", (node.State & (uint)MenuItemState.MFS_DISABLED) != 0 ? " (disabled)" : "",
                     node.CheckImage != null || node.UncheckImage != null ? " (with images)" : "");
                 Print(node.Children, Indent + "    ");
             }
